@@ -1,0 +1,22 @@
+using UnityEngine;
+using UnityEngine.UI;
+using UnityEngine.Purchasing;
+using DG.Tweening;
+
+/// <summary>
+/// Start and Update are both empty, so this component does nothing.
+/// </summary>
+public class EnableGun_Bought : MonoBehaviour
+{
+    // Start is called before the first frame update
+    void Start()
+    {
+        
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        
+    }
+}
