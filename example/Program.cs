@@ -15,7 +15,7 @@ for (var punch = 1; punch <= 6; punch++)
     Hit(enemy, "Punch");
     Console.WriteLine($"punch {punch}: health {enemy.EnemyHealth}");
 }
-Console.WriteLine($"surrender {enemy.surrender.activeInHierarchy}, icon {enemy.GetComponent<bl_MiniMapItem>().onMap}; agent, Roaming, colliders {agent.enabled} {enemy.GetComponent<Roaming>().enabled} {enemy.GetComponent<Collider>().enabled} {enemy.col.enabled}");
+Console.WriteLine($"surrender {enemy.surrender.activeInHierarchy}");
 
 public partial class Program
 {

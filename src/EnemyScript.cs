@@ -54,7 +54,7 @@ public class EnemyScript : MonoBehaviour
     void Update()
     {
         // Requires an object tagged Player; the lookup repeats each frame.
-        Megatron = GameObject.FindGameObjectWithTag("Player");
+        Megatron = GameObject.FindGameObjectWithTag("Player") ?? Megatron;
         robo = character.currentState;
 
         distance = Vector3.Distance (transform.position, Megatron.transform.position);
@@ -70,7 +70,7 @@ public class EnemyScript : MonoBehaviour
     void OnTriggerEnter(Collider col)
     {
         // Each qualifying hit removes 30 health, so 180 falls to zero on the sixth hit.
-        if ((col.gameObject.tag == "Punch" && robo == Megatron2AnimationStates.punch) || (col.gameObject.tag == "Foot" && robo == Megatron2AnimationStates.kick) || (col.gameObject.tag == "Punch" && EnemyHealth > 0))       
+        if (((col.gameObject.tag == "Punch" && robo == Megatron2AnimationStates.punch) || (col.gameObject.tag == "Foot" && robo == Megatron2AnimationStates.kick)) && EnemyHealth > 0)       
         {
             Eanim.Play("EHitreaction");
             audi.Play();
@@ -94,7 +94,8 @@ public class EnemyScript : MonoBehaviour
             Eanim.SetTrigger("EnemyPunch");
             GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = false;
         }
-        GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
+        else if (EnemyHealth > 0)
+            GetComponent<UnityEngine.AI.NavMeshAgent>().enabled = true;
     }
 
 

@@ -3,9 +3,11 @@ using UnityEngine.AI;
 using Xunit;
 using static Program;
 
-public class EnemyScriptTests
+public class EnemyScriptTests : System.IDisposable
 {
     readonly EnemyScript enemy = Enemy();
+
+    public void Dispose() => enemy.ch.SetActive(false);
 
     [Fact]
     public void ChasesWithin30Units()
@@ -26,6 +28,8 @@ public class EnemyScriptTests
         enemy.EnemyHealth = 0;
         Frame(enemy, 1);
         Assert.Single(enemy.Eanim.triggers, "EnemyPunch");
+        enemy.ch.SetActive(false);
+        Frame(enemy, 1);
     }
 
     [Fact]
@@ -35,6 +39,7 @@ public class EnemyScriptTests
         Assert.Equal(180, enemy.EnemyHealth);
         enemy.character.currentState = Megatron2AnimationStates.kick;
         Frame(enemy, 40);
+        Hit(enemy, "Punch");
         Hit(enemy, "Foot");
         Assert.Equal(150, enemy.EnemyHealth);
         Assert.Equal("EHitreaction", enemy.Eanim.played);
@@ -49,6 +54,7 @@ public class EnemyScriptTests
         Assert.Equal(30, enemy.EnemyHealth);
         Hit(enemy, "Punch");
         Assert.Contains("Death", enemy.Eanim.triggers);
+        Frame(enemy, 40);
         Assert.All(new Behaviour[] { enemy.GetComponent<NavMeshAgent>(), enemy.GetComponent<Roaming>(), enemy.GetComponent<Collider>(), enemy.col }, b => Assert.False(b.enabled));
         Assert.True(enemy.surrender.activeInHierarchy);
         Assert.False(enemy.GetComponent<bl_MiniMapItem>().onMap);
