@@ -121,7 +121,6 @@ public class EnemyScript : MonoBehaviour
             col.enabled = false;
             surrender.SetActive(true);
             GetComponent<bl_MiniMapItem>().DestroyItem(icon);
-            col.enabled = false;
 
 
         }
